@@ -87,5 +87,6 @@ namespace Syncfusion.UI.Xaml.Grid
         public string Format { get; set; }
         public double SummaryColumnWidth { get; set; }
         public double Width { get; set; }
+        public ISummaryAggregate CustomAggregate { get; set; }
     }
 }
