@@ -338,8 +338,8 @@ namespace Test.Views
         public override void UpdateProperties(params int[] Called)
         {
             base.UpdateProperties(Called);
-            // The partner's override calls back here with no condition of its own, so this check
-            // is what ends the mutual calls.
+            // The partner's override calls back here with the same check, and CallCheck is false
+            // once this row or the partner is in Called, which ends the mutual calls.
             if (CallCheck(this.TD2, this.GetHashCode(), Called))
                 this.TD2?.UpdateProperties(Helpers.AddValueAtEnd(Called, this.GetHashCode()));
         }

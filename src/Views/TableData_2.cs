@@ -328,8 +328,8 @@ namespace Test.Views
         public override void UpdateProperties(params int[] Called)
         {
             base.UpdateProperties(Called);
-            // TableData_1 forwards back here unconditionally, so this check must stop the cycle.
-            // Without it the two overrides recurse until the stack overflows.
+            // TableData_1 forwards back here only after its own CallCheck, and this check stops
+            // the cycle on this side in the same way.
             if(CallCheck(this.TD1,this.GetHashCode(), Called))
                  this.TD1?.UpdateProperties(Helpers.AddValueAtEnd(Called, this.GetHashCode()));
         }
